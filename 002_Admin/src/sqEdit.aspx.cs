@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace person
 {
-    public  class Reg : System.Web.UI.Page
+    public  class sqEdit : System.Web.UI.Page
     {
         protected System.Web.UI.WebControls.Label Label1;
         protected System.Web.UI.WebControls.Label lblID;

@@ -4,7 +4,7 @@ namespace person {
     /// <summary>
     /// myFav 的摘要说明
     /// </summary>
-    public class myFav : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
+    public class myOrder : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
         /// <summary>
         /// Profile 属性。
@@ -73,7 +73,7 @@ namespace person {
             return (value ?? "").Replace("\'", "\'\'");
         }
         
-        public myFav() {
+        public myOrder() {
         }
     }
 }
@@ -86,7 +86,7 @@ namespace ASP {
     ///admin_myorder_aspx 的派生类包装器
     ///</summary>
     [System.Runtime.CompilerServices.CompilerGlobalScope()]
-    public class admin_myorder_aspx : person.myFav, System.Web.IHttpHandler {
+    public class admin_myorder_aspx : person.myOrder, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         

@@ -10,7 +10,7 @@ using DevCenter;
 using System.Drawing;
 namespace ASP {
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class admin_myorderviw_aspx : person.myFav, System.Web.IHttpHandler {
+    public class admin_myorderviw_aspx : person.myOrderViw, System.Web.IHttpHandler {
         private static bool @__initialized;
         private static object @__stringResource;
         private static object @__fileDependencies;

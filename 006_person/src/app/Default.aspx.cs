@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 
 namespace person {
-    public partial class Reg : System.Web.UI.Page {
+    public partial class uReg : System.Web.UI.Page {
         public string kind;
         protected void Button1_Click(object sender, EventArgs e) {
             SqlConnection conn = DB.createConn();

@@ -16,7 +16,7 @@ namespace person
 	/// <summary>
 	/// myFav 的摘要说明。
 	/// </summary>
-	public partial class myFav : BasePage
+	public partial class myBasket : BasePage
 	{
 
 		protected void Page_Load(object sender, System.EventArgs e)

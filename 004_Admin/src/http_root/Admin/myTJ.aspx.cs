@@ -10,7 +10,7 @@ namespace person
 	/// <summary>
 	/// myFav 的摘要说明。
 	/// </summary>
-	public partial class myFav : System.Web.UI.Page
+	public partial class myTJ : System.Web.UI.Page
 	{
 		protected System.Web.UI.WebControls.Label Label1;
 		protected System.Web.UI.WebControls.TextBox TextBox1;

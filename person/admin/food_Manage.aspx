@@ -1,4 +1,4 @@
-<%@ Page language="c#" CodeFile="food_Manage.aspx.cs" AutoEventWireup="true" Inherits="person.admin.food_Manage" %>
+<%@ Page language="c#" CodeBehind="food_Manage.aspx.cs" AutoEventWireup="true" Inherits="person.admin.food_Manage" %>
 <!DOCTYPE HTML PUBLIC "-//W3C//DTD HTML 4.0 Transitional//EN" >
 <HTML>
 	<HEAD>

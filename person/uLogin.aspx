@@ -1,6 +1,6 @@
-<%@ Page Language="C#" AutoEventWireup="false" CodeFile="uLogin.aspx.cs" Inherits="person.uLogin" %>
+<%@ Page Language="C#" AutoEventWireup="false" CodeBehind="uLogin.aspx.cs" Inherits="person.uLogin" %>
 
-<%@ Register Src="~/Admin/dP.ascx" TagName="dP" TagPrefix="uc1" %>
+<%@ Register Src="~/Admin/UsrDpl.ascx" TagName="dP" TagPrefix="uc1" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
 <html xmlns="http://www.w3.org/1999/xhtml" >

@@ -1,4 +1,4 @@
-<%@ Page language="c#" CodeFile="food_View.aspx.cs" AutoEventWireup="True" Inherits="person.admin.food_Edit" %>
+<%@ Page language="c#" CodeBehind="food_View.aspx.cs" AutoEventWireup="True" Inherits="person.admin.food_Edit" %>
 <%@ Register TagPrefix="uc1" TagName="UsrDpl" Src="~/Admin/UsrDpl.ascx" %>
 <HTML>
 	<HEAD>

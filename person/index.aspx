@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="false" CodeFile="index.aspx.cs" Inherits="person.WebForm1" %>
+<%@ Page Language="C#" AutoEventWireup="false" CodeBehind="index.aspx.cs" Inherits="person.WebForm1" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml" >

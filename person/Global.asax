@@ -1,0 +1,1 @@
+<%@ Application Language="C#" ClassName="PersonApplication" Inherits="ASP.global_asax" %>

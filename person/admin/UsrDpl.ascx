@@ -1,0 +1,1 @@
+<%@ Control Language="C#" ClassName="UsrDpl" Inherits="ASP.admin_usrdpl_ascx" %>

@@ -1,0 +1,1 @@
+admin/food_View.aspx
