@@ -25,7 +25,7 @@ build/SqlServer.exe: stubs/SqlServer/SqlServer.cs
 	$(MCS) -out:$@ -r:System.Data -r:Mono.Data.Sqlite $^
 
 build/Tests.exe: tests/Tests.cs
-	$(MCS) -out:$@ -r:System.Web $^
+	$(MCS) -out:$@ -r:System.Data -r:Mono.Data.Sqlite $^
 
 run: all
 	./run.sh
