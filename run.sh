@@ -11,12 +11,14 @@ trap 'exit 130' INT TERM
 
 mono build/SqlServer.exe --init build/person.db person/App_Data/schema.sql || exit 1
 mono build/SqlServer.exe 14330 build/person.db > build/sqlserver.log 2>&1 & pids+=($!)
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$PWD/person/" /socket=tcp:127.0.0.1:9000 > build/fastcgi.log 2>&1 & pids+=($!)
+fastcgi-mono-server4 /applications=/:"$PWD/person/" /socket=tcp:127.0.0.1:9000 > build/fastcgi.log 2>&1 & pids+=($!)
 nginx -p "$PWD/" -c nginx.conf & pids+=($!)
 
-for i in $(seq 60); do
-	(exec 3<>/dev/tcp/127.0.0.1/8080) 2>/dev/null && break
-	sleep 1
+for port in 14330 9000 8080; do
+	for i in $(seq 60); do
+		(exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break
+		sleep 1
+	done
 done
 echo "site: http://127.0.0.1:8080/index.aspx"
 if [ $# -gt 0 ]; then

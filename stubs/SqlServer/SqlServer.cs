@@ -21,7 +21,8 @@ class SqlServer
 	{
 		if (args[0] == "--init")
 		{
-			File.Delete(args[1]);
+			foreach (string old in new string[] { "", "-wal", "-shm" })
+				File.Delete(args[1] + old);
 			using (SqliteConnection db = Open(args[1]))
 				new SqliteCommand("PRAGMA journal_mode=WAL;" + File.ReadAllText(args[2]), db).ExecuteNonQuery();
 			return;

@@ -57,6 +57,8 @@ namespace DevCenter
 
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
+			if (Sql == null)
+				return;
 			writer.Write("第 {0}/{1} 页 ", PageCount == 0 ? 0 : CurrentPage + 1, PageCount);
 			WriteLink(writer, "首页", 0);
 			WriteLink(writer, "上一页", CurrentPage - 1);
