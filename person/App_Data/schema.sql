@@ -10,7 +10,7 @@ create table tbl菜肴 (id integer primary key, 菜肴名称 varchar(50), 价钱
 create table tbl房间类型 (id integer primary key, sName varchar(50), iDesc varchar(50));
 create table tbl菜肴类型 (id integer primary key, sName varchar(50), iDesc varchar(50));
 create table tblBasket (ID integer primary key, 人员ID varchar(20), 房间ID int, 菜肴ID int, 状态 varchar(20) default '选取',
-  订单号 varchar(30), 预订日期 datetime);
+  订单号 varchar(30), 预订日期 datetime check (预订日期 is null or datetime(预订日期) is not null));
 create table tblTmp (id int, isCount int);
 create table 计数器 (iscount int);
 create view viwBasket as select b.*, r.房间名称, r.类型 as 房间类型, r.价钱 as 房间价钱, f.菜肴名称, f.类型 as 菜肴类型, f.价钱 as 菜肴价钱
