@@ -22,10 +22,10 @@ $(BIN)/person.dll: $(SRC) $(BIN)/WebPager.dll build/pages.res
 
 build/SqlServer.exe: stubs/SqlServer/SqlServer.cs
 	mkdir -p build
-	$(MCS) -out:$@ -r:System.Data -r:Mono.Data.Sqlite $^
+	$(MCS) -out:$@ -r:System.Web -r:System.Data -r:Mono.Data.Sqlite $^
 
 build/Tests.exe: tests/Tests.cs
-	$(MCS) -out:$@ -r:System.Data -r:Mono.Data.Sqlite $^
+	$(MCS) -out:$@ -r:System.Web -r:System.Data -r:Mono.Data.Sqlite $^
 
 run: all
 	./run.sh

@@ -8,6 +8,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Web;
 using Mono.Data.Sqlite;
 
 class Browser
@@ -17,13 +18,14 @@ class Browser
 	public Uri Url;
 	public string Html;
 	public int Status;
+	Encoding charset = Encoding.UTF8;
 
 	public string Get(string path)
 	{
 		return Send(new Uri(new Uri(Site), path), null);
 	}
 
-	// posts the page's form back as a browser does: its fields, with the given name/value pairs over them
+	// posts the page's form back as a browser does: its fields in its charset, with the given name/value pairs over them
 	public string Post(params string[] pairs)
 	{
 		Dictionary<string, string> form = new Dictionary<string, string>();
@@ -44,7 +46,7 @@ class Browser
 		for (int i = 0; i < pairs.Length; i += 2) form[pairs[i]] = pairs[i + 1];
 		StringBuilder body = new StringBuilder();
 		foreach (KeyValuePair<string, string> f in form)
-			body.Append(body.Length == 0 ? "" : "&").Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
+			body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(f.Key, charset)).Append('=').Append(HttpUtility.UrlEncode(f.Value, charset));
 		string action = WebUtility.HtmlDecode(Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
 		return Send(new Uri(Url, action), body.ToString());
 	}
@@ -76,9 +78,8 @@ class Browser
 		MemoryStream ms = new MemoryStream();
 		resp.GetResponseStream().CopyTo(ms);
 		resp.Close();
-		string text = Encoding.UTF8.GetString(ms.ToArray());
-		if (text.Contains("charset=gb2312")) text = Encoding.GetEncoding(936).GetString(ms.ToArray());
-		return Html = text;
+		charset = resp.ContentType.Contains("charset=gb2312") ? Encoding.GetEncoding(936) : Encoding.UTF8;
+		return Html = charset.GetString(ms.ToArray());
 	}
 
 	static string Attr(string tag, string name)

@@ -345,7 +345,7 @@ class SqlServer
 			w.Write((byte)0x81); w.Write((ushort)r.FieldCount);
 			for (int i = 0; i < r.FieldCount; i++)
 			{
-				kinds[i] = Kind(r.GetDataTypeName(i), rows.Count > 0 ? rows[0][i] : null, r, i);
+				kinds[i] = Kind(r.GetDataTypeName(i), rows.Count > 0 ? rows[0][i] : null);
 				w.Write(0); w.Write((ushort)1);
 				switch (kinds[i])
 				{
@@ -369,7 +369,7 @@ class SqlServer
 	}
 
 	// the SQL Server type of a column: by its declared type, else by its value
-	static char Kind(string decl, object first, SqliteDataReader r, int i)
+	static char Kind(string decl, object first)
 	{
 		decl = (decl ?? "").ToLowerInvariant();
 		if (decl.Contains("bigint")) return 'l';
