@@ -20,8 +20,8 @@ namespace person
 			SqlConnection conn = createConn();
 			conn.Open();
 			SqlCommand cmd = new SqlCommand(sql, conn);
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 		}
 
 		//取第一行的字段值，无记录或为空时返回 ""

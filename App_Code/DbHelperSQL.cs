@@ -24,18 +24,16 @@ namespace person
 		{
 			SqlConnection conn = DB.createConn();
 			conn.Open();
-			object obj = new SqlCommand(sql, conn).ExecuteScalar();
-			conn.Close();
-			return obj;
+			try { return new SqlCommand(sql, conn).ExecuteScalar(); }
+			finally { conn.Close(); }
 		}
 
 		public static int ExecuteSql(string sql)
 		{
 			SqlConnection conn = DB.createConn();
 			conn.Open();
-			int rows = new SqlCommand(sql, conn).ExecuteNonQuery();
-			conn.Close();
-			return rows;
+			try { return new SqlCommand(sql, conn).ExecuteNonQuery(); }
+			finally { conn.Close(); }
 		}
 
 		public static void ExecSqlTran(string sql)
@@ -77,8 +75,8 @@ namespace person
 			SqlCommand cmd = new SqlCommand(storedProcName, conn);
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.Parameters.AddRange(parameters);
-			rowsAffected = cmd.ExecuteNonQuery();
-			conn.Close();
+			try { rowsAffected = cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 		}
 	}
 }

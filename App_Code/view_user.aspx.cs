@@ -16,6 +16,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			if (!IsPostBack)
 			{
 				SqlDataAdapter sda = new SqlDataAdapter("select * from tblUser", DB.createConn());

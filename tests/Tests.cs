@@ -232,6 +232,8 @@ class Tests
 		string id = Db("select ID from tblBasket where 人员ID='王六' and 菜肴ID=2");
 		Has(b.Get("admin/myFav.aspx?did=" + id), "alert('取消成功')");
 		HasNot(b.Html, "麻婆豆腐");
+		b.Get("admin/myFav.aspx?did=1");
+		Check(Db("select count(*) from tblBasket where ID=1") == "1", "another member's basket row deleted");
 		Has(b.Post("TextBox1", "2026-12-28", "btnOK", "确认无误下达订单"), "alert('预订成功')");
 		Check(Db("select count(*) from tblBasket where 人员ID='王六' and 状态='订单下达' and 预订日期='2026-12-28 00:00:00' and 订单号 is not null") == "2", "order not placed");
 		Has(b.Get("admin/myOrder.aspx"), "订单下达");
@@ -269,14 +271,17 @@ class Tests
 		b.Post("TextBox1", "2026-12-30", "btnOK", "确认无误下达订单");
 		Check(Db("select count(*) from orderZL") == "0", "order made for a date with no reservation");
 		Has(b.Post("TextBox1", "2026-12-20", "btnOK", "确认无误下达订单"), "alert('下单成功,订单编号为：zhangsan')");
-		Check(Db("select count(*) from orderZL where OrderReal='zhangsan' and state='待服务'") == "2", "orders not inserted");
+		Check(Db("select count(*) from orderZL where OrderReal='zhangsan' and state='待服务'") == "1", "orders not inserted for that date alone");
 		Check(Db("select clerkid from orderZL where roomid=1") == "1", "no clerk of the floor");
 		Check(Db("select count(*) from orderZL where roomid=1 and worktime='2026-12-20 00:00:00'") == "1", "work time not stored");
 		Check(Db("select 预约状态 from 预约房间 where ID=1") == "已经生成订单", "reservation not marked");
-		b.Get("admin/myBasket.aspx");
+		Check(Db("select 预约状态 from 预约房间 where ID=2") == "未生成订单", "reservation of another date marked");
+		Db("insert into basket values ('lisi', 2, 1)");
+		Check(Regex.Matches(b.Get("admin/myBasket.aspx"), "宫保鸡丁").Count == 1, "another member's dish listed");
 		b.Click("删除", 1);
 		Has(b.Html, "location.href=");
-		Check(Db("select count(*) from 预约房间 where ID=2") + Db("select count(*) from basket where 房间ID=2") == "00", "reservation not deleted");
+		Check(Db("select count(*) from 预约房间 where ID=2") + Db("select count(*) from basket where 房间ID=2 and user_name='zhangsan'") == "00", "reservation not deleted");
+		Check(Db("select count(*) from basket where user_name='lisi'") == "1", "another member's basket row deleted");
 	}
 
 	static void TestApplyForCertification()
@@ -285,14 +290,16 @@ class Tests
 		b.Get("sqEdit.aspx?id=lisi");
 		Has(b.Post("Button1", "申请认证"), "申请成功,请等待管理员审核");
 		Check(Db("select 申请认证 from tblUser where UserName='lisi'") == "1", "not marked");
+		Has(b.Get("sqEdit.aspx?id=1<2"), "1&lt;2");
 	}
 
 	static void TestEditMemberWithAndWithoutNewPassword()
 	{
 		Browser b = Browser.Member("lisi");
+		Db("update tblUser set 民族='汉' where UserName='lisi'");
 		Has(b.Get("Reg.aspx?id=lisi"), "021-87654321");
 		Has(b.Post("TextBox8", "021-11112222", "Button1", "修改"), "alert('修改成功')");
-		Check(Db("select 电话 || Psw from tblUser where UserName='lisi'") == "021-11112222123", "phone not saved");
+		Check(Db("select 电话 || Psw || 民族 from tblUser where UserName='lisi'") == "021-11112222123汉", "phone not saved, or other columns blanked");
 		b.Get("Reg.aspx?id=lisi");
 		b.Post("txtPsw", "456", "Button1", "修改");
 		Check(Db("select Psw from tblUser where UserName='lisi'") == "456", "password not saved");
@@ -347,6 +354,7 @@ class Tests
 		b.Get("admin/AdminNews_Add.aspx");
 		Has(b.Post("TextBox1", "圣诞优惠", "TextBox3", "十二月住两晚送一晚", "btnew", "发布"), "新增成功");
 		string id = Db("select id from tbl新闻公告 where 标题='圣诞优惠'");
+		HasNot(new Browser().Get("admin/AdminNews_Manage.aspx"), "AdminNews_Edit.aspx?id=");
 		Has(b.Get("admin/AdminNews_Manage.aspx"), "AdminNews_Edit.aspx?id=" + id);
 		Has(b.Get("admin/AdminNews_Edit.aspx?id=" + id), "十二月住两晚送一晚");
 		b.Post("TextBox1", "元旦优惠", "Button1", "保存");
@@ -365,6 +373,7 @@ class Tests
 		b.Click("删除");
 		Check(Db("select count(*) from tbl房间 where 房间名称='客房140'") == "0", "room not deleted");
 		HasNot(b.Html, "客房140");
+		Has(b.Html, "客房141");
 	}
 
 	static void TestFoodManageAndEdit()
@@ -396,8 +405,8 @@ class Tests
 		Has(b.Post("txtTitle", "总统套房", "EditButton", "修改"), "总统套房");
 		b.Click("删除");
 		Check(Db("select count(*) from tbl房间类型 where id=" + id) == "0", "row not deleted");
-		Has(new Browser().Get("admin/Info_Bmzd.aspx?tblName=tbl房间类型;drop"), "表数据丢失!");
-		Has(new Browser().Get("admin/Info_Bmzd.aspx?tblName=tblNothing"), "no such table: tblNothing");
+		Has(Browser.Admin().Get("admin/Info_Bmzd.aspx?tblName=tbl房间类型;drop"), "表数据丢失!");
+		Has(Browser.Admin().Get("admin/Info_Bmzd.aspx?tblName=tblNothing"), "no such table: tblNothing");
 	}
 
 	static void TestStatisticsForDateRange()
@@ -409,6 +418,7 @@ class Tests
 		Has(stats, "总金额:248");
 		Has(stats, "最多次数的房间:客房101 订购 1");
 		Has(stats, "最多次数的菜品:白切鸡 订购 1");
+		Check(Regex.Matches(stats, "第 1/1 页").Count == 2, "rooms grid not paged by its own pager");
 		Has(b.Post("TextBox1", "2026-12-26", "TextBox2", "2026-12-27", "btnOK", "统计"), "订单总数:0");
 	}
 
@@ -416,6 +426,7 @@ class Tests
 	{
 		Browser b = Browser.Admin();
 		Has(b.Get("admin/view_user.aspx"), "../Reg.aspx?id=zhangsan");
+		HasNot(Browser.Member().Get("admin/view_user.aspx"), "../Reg.aspx?id=zhangsan");
 		Has(b.Get("Reg.aspx?id=zhangsan"), "010-12345678");
 	}
 }

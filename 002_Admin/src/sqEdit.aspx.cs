@@ -28,8 +28,9 @@ namespace person
               
            
            SqlCommand cmdinsert = new SqlCommand(sqlinsert, conn);
-           cmdinsert.Parameters.AddWithValue("@UserName", Label1.Text);
+           cmdinsert.Parameters.AddWithValue("@UserName", HttpUtility.HtmlDecode(Label1.Text));
            cmdinsert.ExecuteNonQuery();
+           conn.Close();
            Response.Write("<script>alert('申请成功,请等待管理员审核')</script>");
 
            
@@ -41,7 +42,7 @@ namespace person
             if (!IsPostBack)
             {
                 newid = Request.Params["id"];
-                Label1.Text = newid;
+                Label1.Text = HttpUtility.HtmlEncode(newid);
                 
             }
          }

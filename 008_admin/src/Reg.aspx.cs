@@ -52,6 +52,7 @@ namespace person
             if (txtUserName.Text.ToString().Length == 0)
             {
                 Response.Write("<script>alert('会员名称未填写')</script>");
+                Conn.Close();
                 return;
             }
             string sql;
@@ -74,11 +75,11 @@ namespace person
 
             if (strPsw + "" != "")
             {
-                sql = "Update tblUser set    国家=@gj,民族=@mz,政治面貌=@zzmm,婚否=@hy,毕业院校=@byyx,学历=@xl,专业=@zy,电话=@dh,家庭地址=@jtdz,email=@yx,Psw=@psw,联系方式=@weight,年龄=@old,备注=@node where UserName=@user";
+                sql = "Update tblUser set    国家=@gj,电话=@dh,家庭地址=@jtdz,email=@yx,Psw=@psw,联系方式=@weight,年龄=@old,备注=@node where UserName=@user";
             }
             else
             {
-                sql = "Update tblUser set   国家=@gj,民族=@mz,政治面貌=@zzmm,婚否=@hy,毕业院校=@byyx,学历=@xl,专业=@zy,电话=@dh,家庭地址=@jtdz,email=@yx, 联系方式=@weight,年龄=@old,备注=@node where UserName=@user";
+                sql = "Update tblUser set   国家=@gj,电话=@dh,家庭地址=@jtdz,email=@yx, 联系方式=@weight,年龄=@old,备注=@node where UserName=@user";
             }
 
             SqlCommand Comm = new SqlCommand(sql, Conn);
@@ -96,8 +97,9 @@ namespace person
             Comm.Parameters.AddWithValue("@weight", strWeight);
             Comm.Parameters.AddWithValue("@old", strOld);
             Comm.Parameters.AddWithValue("@node", strNode);
-            Comm.Parameters.AddWithValue("@user", Label1.Text + "");
+            Comm.Parameters.AddWithValue("@user", HttpUtility.HtmlDecode(Label1.Text) + "");
             Comm.ExecuteNonQuery();
+            Conn.Close();
             Response.Write("<script>alert('修改成功')</script>");
         }
 
@@ -108,7 +110,7 @@ namespace person
             if (!IsPostBack)
             {
                 newid = Request.Params["id"];
-                Label1.Text = newid; //---会员名称
+                Label1.Text = HttpUtility.HtmlEncode(newid); //---会员名称
 
                 Label3.Text = "国家";
                 Label10.Text = "电话";
@@ -143,6 +145,7 @@ namespace person
                 else
                 {
                     sdr.Close();
+                    Conn.Close();
                     Response.Write("对不起参数有误");
                     Response.End();
                 }
@@ -152,7 +155,7 @@ namespace person
 
         protected void Button2_Click(object sender, EventArgs e)
         {
-            Response.Redirect(Request.ServerVariables["HTTP_REFERER"].Trim());
+            Response.Redirect((Request.ServerVariables["HTTP_REFERER"] ?? Request.RawUrl).Trim());
             //---返回到先前页面
         }
     }

@@ -22,7 +22,7 @@ create view ViwRoomTj as select b.订单号, b.人员ID, r.房间名称, r.类�
 -- 预约 (myBasket.aspx)
 create table 房间信息 (房间ID int, 房间名称 varchar(50), 房间类型 varchar(20), 房间价钱 money, 楼层 int);
 create table 菜肴信息 (菜肴ID int, 菜肴名称 varchar(50), 菜肴类型 varchar(20), 菜肴价钱 money);
-create table 预约房间 (ID int primary key, 房间ID int, 预约时间 varchar(20), 预约人 varchar(20), 预约状态 varchar(20));
+create table 预约房间 (ID int primary key, 房间ID int, 预约时间 varchar(20) collate datetext, 预约人 varchar(20), 预约状态 varchar(20));
 create table basket (user_name varchar(20), 房间ID int, 菜肴ID int);
 create table clerk (manID int, floor int, 性别 varchar(2));
 create table orderZL (OrderID varchar(30), roomid int, foodID int, OrderTime datetime, OrderReal varchar(20), worktime datetime,

@@ -14,6 +14,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			SqlDataAdapter sda = new SqlDataAdapter("select * from tbl新闻公告 order by id desc", DB.createConn());
 			DataSet ds = new DataSet();
 			sda.Fill(ds, "tbl新闻公告");

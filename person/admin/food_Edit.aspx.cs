@@ -18,6 +18,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			if (!IsPostBack)
 			{
 				LID.Text = Request.Params["id"];
@@ -25,6 +26,7 @@ namespace person.admin
 				sda.SelectCommand.Parameters.AddWithValue("@id", LID.Text);
 				DataSet ds = new DataSet();
 				sda.Fill(ds, "tbl菜肴");
+				if (ds.Tables["tbl菜肴"].Rows.Count == 0) { Response.Write("对不起参数有误"); Response.End(); }
 				DataRow dr = ds.Tables["tbl菜肴"].Rows[0];
 				TextBox1.Text = dr["菜肴名称"].ToString();
 				TextBox2.Text = dr["价钱"].ToString();
@@ -49,8 +51,8 @@ namespace person.admin
 			cmd.Parameters.AddWithValue("@type", UsrDpl1.Text);
 			cmd.Parameters.AddWithValue("@content", TextBox3.Text.Trim());
 			cmd.Parameters.AddWithValue("@id", LID.Text);
-			cmd.ExecuteNonQuery();
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
 			Response.Write("<script>alert('修改成功');location.href='food_Manage.aspx';</script>");
 		}
 	}

@@ -19,6 +19,7 @@ class SqlServer
 
 	static void Main(string[] args)
 	{
+		SqliteFunction.RegisterFunction(typeof(DateText));
 		if (args[0] == "--init")
 		{
 			foreach (string old in new string[] { "", "-wal", "-shm" })
@@ -454,6 +455,16 @@ class SqlServer
 	static string Outside(string sql)
 	{
 		return Regex.Replace(sql, "'[^']*'", "''");
+	}
+
+	// a varchar column of dates (collate datetext) equals a date literal that Rewrite made canonical, as in SQL Server
+	[SqliteFunction(Name = "datetext", FuncType = FunctionType.Collation)]
+	class DateText : SqliteFunction
+	{
+		public override int Compare(string a, string b)
+		{
+			return string.CompareOrdinal(CanonicalDate(a), CanonicalDate(b));
+		}
 	}
 
 	static string CanonicalDate(string s)

@@ -42,6 +42,7 @@ namespace person.admin
                
                 DataSet ds = new DataSet();
                 sda.Fill(ds, "tbl房间");
+                if (ds.Tables["tbl房间"].Rows.Count == 0) { conn.Close(); Response.Write("对不起参数有误"); Response.End(); }
                 dr = ds.Tables["tbl房间"].Rows[0];
                 conn.Close();
                 TextBox1.Text = dr["房间名称"].ToString();

@@ -23,6 +23,7 @@ namespace person.admin
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
+            if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
             
             if (!Page.IsPostBack)
             {
@@ -73,7 +74,7 @@ namespace person.admin
         private void dgnew_PageIndexChanged(object source, System.Web.UI.WebControls.DataGridPageChangedEventArgs e)
         {
             dgnew.CurrentPageIndex = e.NewPageIndex;
-            datanew();
+            datanew1();
         }
         private void dgnew_ItemDataBound(object sender, System.Web.UI.WebControls.DataGridItemEventArgs e)
         {
@@ -93,16 +94,17 @@ namespace person.admin
             cmd.Parameters.AddWithValue("@id", idString);
             sqlCon.Open();
             cmd.ExecuteNonQuery();
+            sqlCon.Close();
             try
             {
-                datanew();
+                datanew1();
             }
             catch
             {
                 if (dgnew.CurrentPageIndex > 0)
                 {
                     dgnew.CurrentPageIndex = dgnew.CurrentPageIndex - 1;
-                    datanew();
+                    datanew1();
                 }
             }
         }
@@ -131,6 +133,7 @@ namespace person.admin
         }
         protected void Button2_Click(object sender, EventArgs e)
         {
+            TextBox1.Text = "";
             datanew();
            
         }

@@ -111,7 +111,7 @@ namespace person
             {
                 return dplBm.SelectedItem.Value;
             }
-            set { dplBm.SelectedItem.Value = value; }
+            set { dplBm.SelectedValue = value; }
         }
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -142,7 +142,7 @@ namespace person
                 {
                     dplBm.Items.Add(new ListItem(myRow[sTxtFiled].ToString(), myRow[sVauleFiled].ToString()));
                 }
-                if (sText != "") dplBm.Text = sText;
+                if (sText != "") dplBm.SelectedIndex = dplBm.Items.IndexOf(dplBm.Items.FindByText(sText));
             }
         }
         public void ExeSql(string sql)
@@ -159,7 +159,7 @@ namespace person
                 dplBm.Items.Add(new ListItem(myRow[sTxtFiled].ToString(), myRow[sVauleFiled].ToString()));
             }
 
-            if (sText != "") dplBm.Text = sText;
+            if (sText != "") dplBm.SelectedIndex = dplBm.Items.IndexOf(dplBm.Items.FindByText(sText));
         }
     }
 }

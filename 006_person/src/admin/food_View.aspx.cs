@@ -24,6 +24,7 @@ namespace person.admin
 				myda.SelectCommand.Parameters.AddWithValue("@id", newid);
 				DataSet myds=new DataSet();
 				myda.Fill(myds,"tbl菜肴");
+				if(myds.Tables["tbl菜肴"].Rows.Count==0) { conn.Close(); Response.Write("对不起参数有误"); Response.End(); }
 				dr=myds.Tables["tbl菜肴"].Rows[0];
 				conn.Close();
 				TextBox1.Text=dr["菜肴名称"].ToString();

@@ -17,14 +17,17 @@ namespace person {
             if (txtUserName.Text.ToString().Length == 0)
             {
                 Response.Write("<script>alert('会员名称未填写')</script>");
+                conn.Close();
                 return;
             }
             if (txtPsw.Text.ToString().Length == 0) {
                 Response.Write("<script>alert('密码未填写')</script>");
+                conn.Close();
                 return;
             }
             if (txtPsw.Text.ToString() != txtPsw1.Text.ToString()) {
                 Response.Write("<script>alert('二次密码输入不正确')</script>");
+                conn.Close();
                 return;
             }
 
@@ -43,6 +46,7 @@ namespace person {
             checkCmd.Parameters.AddWithValue("@UserName", userName);
             if (Convert.ToString(checkCmd.ExecuteScalar()) != "0") {
                 Response.Write("<script>alert('会员名重复,请重新选择')</script>");
+                conn.Close();
                 return;
             }
             string psw;
@@ -76,6 +80,7 @@ namespace person {
             mycomd1.Parameters.AddWithValue("@Address", tt9);
             mycomd1.Parameters.AddWithValue("@Email", tt10);
             mycomd1.ExecuteNonQuery();
+            conn.Close();
 
 
 

@@ -61,6 +61,8 @@ namespace person {
                 conn.Close();
             }
             catch {
+                conn.Close();
+                Session["User"] = null;
                 Response.Write("<script>alert('对不起，出错了');</script>");
             }
         }

@@ -32,7 +32,7 @@ namespace person
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append(" select ID,预约时间,a.房间ID,房间名称,房间类型,房间价钱,b.菜肴ID,菜肴名称,菜肴类型,菜肴价钱 from ");
-			strSql.Append(" 预约房间 a left join basket b on  a.房间ID = b.房间ID left join 菜肴信息 c ");
+			strSql.Append(" 预约房间 a left join basket b on  a.房间ID = b.房间ID and b.user_name = a.预约人 left join 菜肴信息 c ");
 			strSql.Append(" on b.菜肴ID = c.菜肴ID left join 房间信息 d on a.房间ID = d.房间ID where 预约人 = '"+SqlText(this.User.Identity.Name)+"'");
 			FavDataGrid.DataSource=DbHelperSQL.Query(strSql.ToString());
 			FavDataGrid.DataBind();
@@ -68,20 +68,22 @@ namespace person
 		{
 			DataTable dt = DbHelperSQL.GetDataTable("SELECT 房间ID,预约时间,预约人 FROM  预约房间 WHERE 预约人 = '"+SqlText(User.Identity.Name)+"'");
 			//判断提交的order集合中的房间是否都有菜肴
-
+			bool found=false;
 			for(int i=0; i<dt.Rows.Count;i++)
 			{
 				if(dt.Rows[i]["预约时间"].ToString().Equals(TextBox1.Text))
 				{
-					if(IsHaveFood(dt.Rows[i]["房间ID"].ToString()))
-						CreateOrder();
-					else
+					if(!IsHaveFood(dt.Rows[i]["房间ID"].ToString()))
+					{
 						sl.ToUrl("myBasket.aspx");
-					break;
+						return;
+					}
+					found=true;
 				}
 				
 			}
-			
+			if(found)
+				CreateOrder();
 		}
 		//创建订单
 		public void CreateOrder()
@@ -97,13 +99,14 @@ namespace person
 			int count=FavDataGrid.Items.Count;
 			if(FavDataGrid.Items.Count>0)
 			{
-				string sql1 = "UPDATE 预约房间 SET 预约状态='已经生成订单' WHERE 预约人='"+SqlText(orderreal)+"'";
+				string sql1 = "UPDATE 预约房间 SET 预约状态='已经生成订单' WHERE 预约人='"+SqlText(orderreal)+"' AND 预约时间='"+SqlText(TextBox1.Text)+"'";
 				DbHelperSQL.ExecSqlTran(sql1);
 			}
 			if(count!=0){
 				ArrayList strSql=new ArrayList();
 				for(int j=0;j<count;j++)
 				{
+					if(FavDataGrid.Items[j].Cells[1].Text != TextBox1.Text) continue;
 					roomid = Convert.ToInt64(FavDataGrid.Items[j].Cells[2].Text.ToString().Trim()).ToString();
 					foodid = Convert.ToInt64(FavDataGrid.Items[j].Cells[6].Text.ToString().Trim()).ToString();
 					object clerkid;
@@ -157,7 +160,7 @@ namespace person
 		{
 			int ID=(int)(FavDataGrid.DataKeys[(int)e.Item.ItemIndex]);
 			int did = Convert.ToInt32((e.Item.FindControl("LinkButton2") as System.Web.UI.WebControls.LinkButton).CommandArgument);
-			int result = DbHelperSQL.ExecuteSql("DELETE FROM 预约房间 WHERE ID = "+ID+" DELETE FROM Basket WHERE 房间ID = "+did+"");
+			int result = DbHelperSQL.ExecuteSql("DELETE FROM 预约房间 WHERE ID = "+ID+" DELETE FROM Basket WHERE 房间ID = "+did+" AND user_name = '"+SqlText(User.Identity.Name)+"'");
 			if(result>0)
 				sl.ToUrl(Request.Url.ToString());
 		}

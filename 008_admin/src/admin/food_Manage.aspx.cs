@@ -26,6 +26,7 @@ namespace person.admin
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
+            if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
             // 在此处放置用户代码以初始化页面
             if (!IsPostBack)
             {
@@ -71,7 +72,7 @@ namespace person.admin
         private void dgnew_PageIndexChanged(object source, DataGridPageChangedEventArgs e)
         {
             dgnew.CurrentPageIndex = e.NewPageIndex;
-            datanew();
+            datanew1();
         }
 
         private void dgnew_ItemDataBound(object sender, DataGridItemEventArgs e)
@@ -92,16 +93,17 @@ namespace person.admin
             Comm.Parameters.AddWithValue("@id", id);
             Conn.Open();
             Comm.ExecuteNonQuery();
+            Conn.Close();
             try
             {
-                datanew();
+                datanew1();
             }
             catch
             {
                 if (dgnew.CurrentPageIndex > 0)
                 {
                     dgnew.CurrentPageIndex = dgnew.CurrentPageIndex - 1;
-                    datanew();
+                    datanew1();
                 }
             }
         }
@@ -128,6 +130,7 @@ namespace person.admin
         }
         protected void Button2_Click(object sender, System.EventArgs e)
         {
+            TextBox1.Text = "";
             datanew();//返回
         }
         protected void dgnew_SelectedIndexChanged(object sender, EventArgs e)

@@ -14,6 +14,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			// 在此处放置初始化页的用户代码
 			if(!IsPostBack)
 			{
@@ -55,8 +56,8 @@ namespace person.admin
 			SqlCommand cmd=new SqlCommand(sqlCmd,conn);
 			cmd.Parameters.AddWithValue("@title", v标题);
 			cmd.Parameters.AddWithValue("@content", v内容);
-			cmd.ExecuteNonQuery();	
-			conn.Close();
+			try { cmd.ExecuteNonQuery(); }
+			finally { conn.Close(); }
             Response.Write("新增成功");
 			
 		}

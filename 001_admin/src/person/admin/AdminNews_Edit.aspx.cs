@@ -14,6 +14,7 @@ namespace person.admin
 		public DataRow dr;
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			// 在此处放置初始化页的用户代码
 			if(! IsPostBack)
 			{
@@ -25,6 +26,7 @@ namespace person.admin
 				mydataAdapter.SelectCommand.Parameters.AddWithValue("@id", (object)newid ?? DBNull.Value);
 				DataSet mydataset=new DataSet();
 				mydataAdapter.Fill(mydataset,"tbl新闻公告");
+				if(mydataset.Tables["tbl新闻公告"].Rows.Count==0) { conn.Close(); Response.Write("对不起参数有误"); Response.End(); }
 				dr=mydataset.Tables["tbl新闻公告"].Rows[0];
                 conn.Close();
 
@@ -62,8 +64,8 @@ namespace person.admin
             cmd.Parameters.AddWithValue("@title", v标题);
             cmd.Parameters.AddWithValue("@content", v内容);
             cmd.Parameters.AddWithValue("@id", (object)LID.Text ?? DBNull.Value);
-            cmd.ExecuteNonQuery();
-            conn.Close();
+            try { cmd.ExecuteNonQuery(); }
+            finally { conn.Close(); }
             Response.Redirect("AdminNews_Manage.aspx");
 		}
 

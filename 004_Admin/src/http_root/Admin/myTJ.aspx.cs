@@ -27,6 +27,7 @@ namespace person
 	
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			// 在此处放置用户代码以初始化页面
 			if(!IsPostBack)
 			{
@@ -133,7 +134,7 @@ namespace person
 				+  dateTo   + " 23:59:00' and  状态<>'选取'" ;
 			//绑定数据
 			MySqlPager pager = new MySqlPager();
-			pager.setAttribute(this.SqlPager1,"DataGrid1",sql,"1",20);
+			pager.setAttribute(this.SqlPager2,"DataGrid1",sql,"1",20);
 		
 		
 	

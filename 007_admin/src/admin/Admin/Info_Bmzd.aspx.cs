@@ -56,6 +56,7 @@ namespace person.admin
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
+			if ((Session["admin"] + "") != "True") { Response.Write("<script>parent.location.href='default.aspx';</script>"); Response.End(); }
 			if(!this.IsPostBack)
 			{
 				if(Request.Params["tblName"]!=null)
@@ -137,9 +138,8 @@ namespace person.admin
 			myconn.Open();
 			SqlCommand dbcmd=new SqlCommand(str1,myconn);
 			dbcmd.Parameters.AddRange(parameters);
-			dbcmd.ExecuteNonQuery();//如果改变数据库内容用这个
-			dbcmd.Connection.Close();
-			myconn.Close();
+			try { dbcmd.ExecuteNonQuery(); }//如果改变数据库内容用这个
+			finally { dbcmd.Connection.Close(); myconn.Close(); }
 			
 		}
 

@@ -33,7 +33,7 @@ namespace person
 					long did;
 					if(long.TryParse(Request["did"],out did))
 					{
-						mydb.ExeSql("delete from  tblBasket where id="+did);
+						mydb.ExeSql("delete from  tblBasket where id="+did+" and 人员ID='"+SqlText((string)Session["User"])+"'");
 						Response.Write(mydb.msgString("取消成功"));
 					}
 				}
