@@ -110,7 +110,7 @@ namespace person
 					roomid = Convert.ToInt64(FavDataGrid.Items[j].Cells[2].Text.ToString().Trim()).ToString();
 					foodid = Convert.ToInt64(FavDataGrid.Items[j].Cells[6].Text.ToString().Trim()).ToString();
 					object clerkid;
-					if(dt !=null && j < dt.Rows.Count) clerkid = dt.Rows[j]["manID"]; else clerkid = 0;
+					if(dt !=null && strSql.Count < dt.Rows.Count) clerkid = dt.Rows[strSql.Count]["manID"]; else clerkid = 0;
 					string sqlOrder = "INSERT INTO orderZL (OrderID,roomid,foodID,OrderTime,OrderReal,worktime,clerkid,state)"+
 						" VALUES ('"+SqlText(User.Identity.Name)+"',"+roomid+","+foodid+",'"+a+"','"+SqlText(this.User.Identity.Name)+"','"+Convert.ToDateTime(TextBox1.Text)+"','"+clerkid+"','待服务')";
 
