@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="person.uReg" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="uReg.aspx.cs" Inherits="person.uReg" %>
 <HTML>
 	<HEAD>
 		<title>会员注册</title>

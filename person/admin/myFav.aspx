@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="myBasket.aspx.cs" Inherits="person.myFav" ResponseEncoding="utf-8" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="myFav.aspx.cs" Inherits="person.myFav" ResponseEncoding="utf-8" %>
 <%@ Register TagPrefix="cc1" Namespace="DevCenter" Assembly="WebPager" %>
 <HTML>
 	<HEAD>
