@@ -1,7 +1,7 @@
 # Builds the site into person/bin (one assembly, person.dll) and the stand-ins of stubs/.
 MCS = mcs -sdk:4.5 -nologo -warn:0
 REFS = -r:System.Web -r:System.Data -r:System.Drawing -r:System.Configuration
-SRC = $(shell find 0*_* App_Code person -name '*.cs')
+SRC = $(shell find App_Code person -name '*.cs')
 BIN = person/bin
 
 all: $(BIN)/person.dll build/SqlServer.exe

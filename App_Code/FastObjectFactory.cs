@@ -11,9 +11,30 @@ namespace __ASP {
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     
-    internal class FastObjectFactory_app_web_jcnr18bj {
+    internal class FastObjectFactory_person {
         
-        private FastObjectFactory_app_web_jcnr18bj() {
+        private FastObjectFactory_person() {
+        }
+        
+        /// <summary>
+        ///Wrapper 方法。
+        /// </summary>
+        private static object Create_ASP_admin_myorder_aspx() {
+            return new ASP.admin_myorder_aspx();
+        }
+        
+        /// <summary>
+        ///Wrapper 方法。
+        /// </summary>
+        private static object Create_ASP_admin_user_room_aspx() {
+            return new ASP.admin_user_room_aspx();
+        }
+        
+        /// <summary>
+        ///Wrapper 方法。
+        /// </summary>
+        private static object Create_ASP_admin_count_aspx() {
+            return new ASP.admin_count_aspx();
         }
         
         // 生成所提供类型的实例的FastObjectFactory方法。
