@@ -31,7 +31,7 @@ namespace person {
         /// 此 Page 使用 Codebehind 模型。
         /// </remarks> 
         protected void Page_Load(object sender, System.EventArgs e) {
-            if ((this.IsPostBack == false)) {
+            if (!this.IsPostBack) {
                 DB db = new DB();
                 string sql = "update 计数器 set iscount=iscount+1";
                 db.ExeSql(sql);

@@ -113,12 +113,12 @@ namespace person {
         /// 此 Page 使用 Codebehind 模型。
         /// </remarks> 
         protected void Page_Load(object sender, System.EventArgs e) {
-            if ((this.IsPostBack == false)) {
-                if ((this.Request["id"] != null)) {
-                    string strUser = SqlText((string)(this.Session["User"]));
+            if (!this.IsPostBack) {
+                if (this.Request["id"] != null) {
+                    string strUser = SqlText((string)this.Session["User"]);
                     string did = SqlText(this.Request["id"]);
                     DB db = new DB();
-                    db.ExeSql(string.Concat("Insert into tblBasket(人员ID,房间ID) values ( \'", strUser, "\', \'", did, "\')"));
+                    db.ExeSql("Insert into tblBasket(人员ID,房间ID) values ( '" + strUser + "', '" + did + "')");
                     this.Response.Write(db.msgString("选择成功"));
                 }
                 this.getData();
@@ -126,7 +126,6 @@ namespace person {
         }
         
         private void getData() {
-            DB db = new DB();
             string sql = "select * from [tbl房间]";
             MySqlPager page = new MySqlPager();
             page.setAttribute(this.SqlPager1, "FavDataGrid", sql, "3000000-ID", 50);
@@ -139,24 +138,23 @@ namespace person {
         /// 此 Page 使用 Codebehind 模型。
         /// </remarks>
         protected void Button1_Click(object sender, System.EventArgs e) {
-            DB db = new DB();
             string sql = "select * from [tbl房间]";
             string strKey = this.TextBox1.Text;
-            if ((this.TextBox1.Text == "")) {
+            if (this.TextBox1.Text == "") {
                 strKey = "%";
             }
             if (this.RadioButton1.Checked) {
-                sql = string.Concat(sql, " where 房间名称 like \'%", SqlText(strKey), "%\'");
+                sql = sql + " where 房间名称 like '%" + SqlText(strKey) + "%'";
             }
             if (this.RadioButton2.Checked) {
-                if ((this.TextBox1.Text == "")) {
+                if (this.TextBox1.Text == "") {
                     return;
                 }
                 decimal price;
                 if (!decimal.TryParse(strKey, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out price)) {
                     return;
                 }
-                sql = string.Concat(sql, " where 价钱 =", price.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
+                sql = sql + " where 价钱 =" + price.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             MySqlPager page = new MySqlPager();
             page.setAttribute(this.SqlPager1, "FavDataGrid", sql, "3000000-ID", 50);
@@ -173,7 +171,7 @@ namespace person {
         }
         
         private static string SqlText(string value) {
-            return (value ?? "").Replace("\'", "\'\'");
+            return (value ?? "").Replace("'", "''");
         }
         
         public User_Room() {
@@ -300,7 +298,7 @@ namespace ASP {
         }
         
         private void @__BuildControl__control7(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(15)))), ((int)(((byte)(131)))), ((int)(((byte)(236)))));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(200, System.Web.UI.WebControls.UnitType.Pixel);
         }
         
@@ -318,7 +316,7 @@ namespace ASP {
         }
         
         private void @__BuildControl__control10(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(15)))), ((int)(((byte)(131)))), ((int)(((byte)(236)))));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(80, System.Web.UI.WebControls.UnitType.Pixel);
         }
         
@@ -337,7 +335,7 @@ namespace ASP {
         }
         
         private void @__BuildControl__control13(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(15)))), ((int)(((byte)(131)))), ((int)(((byte)(236)))));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(80, System.Web.UI.WebControls.UnitType.Pixel);
         }
         
@@ -382,7 +380,7 @@ namespace ASP {
         }
         
         private void @__BuildControl__control18(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(15)))), ((int)(((byte)(131)))), ((int)(((byte)(236)))));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(200, System.Web.UI.WebControls.UnitType.Pixel);
         }
         

@@ -2,7 +2,7 @@ namespace person {
     
     
     /// <summary>
-    /// myFav 的摘要说明
+    /// myOrder 的摘要说明
     /// </summary>
     public class myOrder : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
@@ -58,19 +58,19 @@ namespace person {
         /// 此 Page 使用 Codebehind 模型。
         /// </remarks> 
         protected void Page_Load(object sender, System.EventArgs e) {
-            if ((this.IsPostBack == false)) {
+            if (!this.IsPostBack) {
                 this.getData();
             }
         }
         
         private void getData() {
-            string sql = "select * from [viwOrder1] where 人员ID=\'" + SqlText((string)(this.Session["User"])) + "\' and  状态<>\'选取\'";
+            string sql = "select * from [viwOrder1] where 人员ID='" + SqlText((string)this.Session["User"]) + "' and  状态<>'选取'";
             MySqlPager page = new MySqlPager();
             page.setAttribute(this.SqlPager1, "FavDataGrid", sql, "1", 20);
         }
         
         private static string SqlText(string value) {
-            return (value ?? "").Replace("\'", "\'\'");
+            return (value ?? "").Replace("'", "''");
         }
         
         public myOrder() {
@@ -173,7 +173,7 @@ namespace ASP {
         }
         
         private void @__BuildControl__control11(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(15)))), ((int)(((byte)(131)))), ((int)(((byte)(236)))));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(70, System.Web.UI.WebControls.UnitType.Pixel);
         }
         

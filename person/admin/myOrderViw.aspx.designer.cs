@@ -64,7 +64,7 @@ namespace ASP {
         }
 
         private void @__BuildControl__control7(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(15)), ((int)(131)), ((int)(236)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(70);
         }
 
@@ -115,7 +115,7 @@ namespace ASP {
         }
 
         private void @__BuildControl__control12(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(15)), ((int)(131)), ((int)(236)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(70);
         }
 
@@ -144,7 +144,7 @@ namespace ASP {
         }
 
         private void @__BuildControl__control16(System.Web.UI.WebControls.TableItemStyle @__ctrl) {
-            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(((int)(15)), ((int)(131)), ((int)(236)));
+            @__ctrl.ForeColor = System.Drawing.Color.FromArgb(15, 131, 236);
             @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(70);
         }
 
@@ -193,12 +193,12 @@ namespace ASP {
             DevCenter.SqlPager @__ctrl;
             @__ctrl = new DevCenter.SqlPager();
             this.SqlPager1 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((System.Web.UI.Control)(@__ctrl)).ID = "SqlPager1";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "SqlPager1";
             @__ctrl.PagingMode = DevCenter.PagingMode.MsSql;
             @__ctrl.PagerStyle = DevCenter.PagerStyle.Style1;
             @__ctrl.CacheDuration = 0;
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).Width = System.Web.UI.WebControls.Unit.Pixel(691);
+            @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(691);
             return @__ctrl;
         }
 
