@@ -49,7 +49,7 @@ namespace person
         {
             SqlConnection Conn = DB.createConn();
             Conn.Open();
-            if (txtUserName.Text.ToString().Length == 0)
+            if (txtUserName.Text.Length == 0)
             {
                 Response.Write("<script>alert('会员名称未填写')</script>");
                 Conn.Close();

@@ -34,15 +34,10 @@ namespace person {
                 if (result > 0) {
                     Session["User"] = tname.Text.Trim();
 
-                    string mll;
-                    string Sql3 = "tblUser";
-                    string sqls2 = "";
-                    mll = "select * from " + Sql3 + " where username=@username";
-                    sqls2 = sqls2 + mll;
-                    SqlDataAdapter da = new SqlDataAdapter(sqls2, conn);
+                    SqlDataAdapter da = new SqlDataAdapter("select * from tblUser where username=@username", conn);
                     da.SelectCommand.Parameters.AddWithValue("@username", tname.Text.Trim());
                     DataSet ds = new DataSet();
-                    da.Fill(ds, Sql3);
+                    da.Fill(ds, "tblUser");
                     DataRow dr = ds.Tables["tblUser"].Rows[0];
                     Session["kind"] = dr["kind"].ToString();
                     Session["Categoryid"] = dr["Categoryid"].ToString();

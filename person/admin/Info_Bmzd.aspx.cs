@@ -45,7 +45,7 @@ namespace person.admin
 			}
 			if(tblName!=null&&IsSafeName(tblName))
 			{
-				Label1.Text=tblName.ToString();
+				Label1.Text=tblName;
 			}
 			else
 			{
@@ -64,7 +64,6 @@ namespace person.admin
 					Session["tblName"]=Request.Params["tblName"];
 				}
 				GetTabName();
-				string strId=Request.Params["id"];
 				if(Request.Params["Editid"]!=null)
 				{
 					AddButton.Visible=false;
@@ -173,9 +172,9 @@ namespace person.admin
 		{		
 			GetTabName();
 			string strsql;
-			String sName=DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
+			String sId=DataGrid1.DataKeys[e.Item.ItemIndex].ToString();
 			strsql="delete   "+tblName+" where id=@id";
-			this.ExeSql(strsql,new SqlParameter("@id",sName));
+			this.ExeSql(strsql,new SqlParameter("@id",sId));
 			BindGrid();
 		}
 

@@ -58,8 +58,6 @@ namespace person
 		
 		private void getData()
 		{
-			DB mydb=new DB();
-		
 			string sql="select * from [tbl菜肴]";
 			
 			MySqlPager msp=new MySqlPager();
@@ -67,8 +65,6 @@ namespace person
 		}
 		protected void Button1_Click(object sender, System.EventArgs e)
 		{
-			DB mydb=new DB();
-
 			string sql="select * from [tbl菜肴]";
 			string sWhere=this.TextBox1.Text;
 			if(this.TextBox1.Text=="")

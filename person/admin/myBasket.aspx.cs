@@ -14,7 +14,7 @@ using System.Text;
 namespace person
 {
 	/// <summary>
-	/// myFav 的摘要说明。
+	/// myBasket 的摘要说明。
 	/// </summary>
 	public partial class myBasket : BasePage
 	{
@@ -92,10 +92,10 @@ namespace person
 			string foodid = "";
 			string orderreal = User.Identity.Name;
 
-			string CxJSB = "SELECT manID FROM clerk WHERE floor = (SELECT 楼层 FROM 房间信息 WHERE 房间ID = (SELECT 房间ID FROM 预约房间 WHERE ID ="+Convert.ToInt64(OrderId)+"))  AND 性别='男' ORDER BY NEWID() ";
+			string sqlClerk = "SELECT manID FROM clerk WHERE floor = (SELECT 楼层 FROM 房间信息 WHERE 房间ID = (SELECT 房间ID FROM 预约房间 WHERE ID ="+Convert.ToInt64(OrderId)+"))  AND 性别='男' ORDER BY NEWID() ";
 
-			DataTable dt = DbHelperSQL.GetDataTable(CxJSB);
-			DateTime a=DateTime.Now;
+			DataTable dt = DbHelperSQL.GetDataTable(sqlClerk);
+			DateTime orderTime=DateTime.Now;
 			int count=FavDataGrid.Items.Count;
 			if(FavDataGrid.Items.Count>0)
 			{
@@ -107,12 +107,12 @@ namespace person
 				for(int j=0;j<count;j++)
 				{
 					if(FavDataGrid.Items[j].Cells[1].Text != TextBox1.Text) continue;
-					roomid = Convert.ToInt64(FavDataGrid.Items[j].Cells[2].Text.ToString().Trim()).ToString();
-					foodid = Convert.ToInt64(FavDataGrid.Items[j].Cells[6].Text.ToString().Trim()).ToString();
+					roomid = Convert.ToInt64(FavDataGrid.Items[j].Cells[2].Text.Trim()).ToString();
+					foodid = Convert.ToInt64(FavDataGrid.Items[j].Cells[6].Text.Trim()).ToString();
 					object clerkid;
 					if(dt !=null && strSql.Count < dt.Rows.Count) clerkid = dt.Rows[strSql.Count]["manID"]; else clerkid = 0;
 					string sqlOrder = "INSERT INTO orderZL (OrderID,roomid,foodID,OrderTime,OrderReal,worktime,clerkid,state)"+
-						" VALUES ('"+SqlText(User.Identity.Name)+"',"+roomid+","+foodid+",'"+a+"','"+SqlText(this.User.Identity.Name)+"','"+Convert.ToDateTime(TextBox1.Text)+"','"+clerkid+"','待服务')";
+						" VALUES ('"+SqlText(User.Identity.Name)+"',"+roomid+","+foodid+",'"+orderTime+"','"+SqlText(this.User.Identity.Name)+"','"+Convert.ToDateTime(TextBox1.Text)+"','"+clerkid+"','待服务')";
 
 					strSql.Add(sqlOrder);
 				}
@@ -158,7 +158,7 @@ namespace person
 
 		protected void FavDataGrid_DeleteCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			int ID=(int)(FavDataGrid.DataKeys[(int)e.Item.ItemIndex]);
+			int ID=(int)FavDataGrid.DataKeys[e.Item.ItemIndex];
 			int did = Convert.ToInt32((e.Item.FindControl("LinkButton2") as System.Web.UI.WebControls.LinkButton).CommandArgument);
 			int result = DbHelperSQL.ExecuteSql("DELETE FROM 预约房间 WHERE ID = "+ID+" DELETE FROM Basket WHERE 房间ID = "+did+" AND user_name = '"+SqlText(User.Identity.Name)+"'");
 			if(result>0)

@@ -62,7 +62,6 @@ namespace person
 			string sDate=this.TextBox1.Text;
 			String sName;
 			String sStatus;
-			String Status;
 			String sSql;
 			string sUser=SqlText((string)Session["User"]);
 			sSql="select *  from [viwBasket] where 人员ID<>'"+sUser+"' and  预订日期='"+SqlText(sDate)+"' and  房间ID    in(select 房间ID  from [viwBasket] where 人员ID='"+sUser+"')";
@@ -78,9 +77,7 @@ namespace person
 			
 			sStatus="订单下达";
 			
-			Status=Num;
-
-			sSql="Update tblBasket set 状态='"+sStatus+"',订单号='"+Status+"',预订日期='"+SqlText(sDate)+"' where 人员ID='"+sUser+"' and  状态='选取'";
+			sSql="Update tblBasket set 状态='"+sStatus+"',订单号='"+Num+"',预订日期='"+SqlText(sDate)+"' where 人员ID='"+sUser+"' and  状态='选取'";
 			mydb.ExeSql(sSql);
 			
 			
