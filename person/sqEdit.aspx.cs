@@ -22,14 +22,14 @@ namespace person
             
            SqlConnection conn = DB.createConn();
            conn.Open();
-           string sqlinsert;
+           string sqlupdate;
            
-           sqlinsert = "Update tblUser set    申请认证='1' where UserName=@UserName";
+           sqlupdate = "Update tblUser set    申请认证='1' where UserName=@UserName";
               
            
-           SqlCommand cmdinsert = new SqlCommand(sqlinsert, conn);
-           cmdinsert.Parameters.AddWithValue("@UserName", HttpUtility.HtmlDecode(Label1.Text));
-           cmdinsert.ExecuteNonQuery();
+           SqlCommand cmdupdate = new SqlCommand(sqlupdate, conn);
+           cmdupdate.Parameters.AddWithValue("@UserName", HttpUtility.HtmlDecode(Label1.Text));
+           cmdupdate.ExecuteNonQuery();
            conn.Close();
            Response.Write("<script>alert('申请成功,请等待管理员审核')</script>");
 

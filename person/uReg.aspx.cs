@@ -14,29 +14,29 @@ namespace person {
             conn.Open();
 
 
-            if (txtUserName.Text.ToString().Length == 0)
+            if (txtUserName.Text.Length == 0)
             {
                 Response.Write("<script>alert('会员名称未填写')</script>");
                 conn.Close();
                 return;
             }
-            if (txtPsw.Text.ToString().Length == 0) {
+            if (txtPsw.Text.Length == 0) {
                 Response.Write("<script>alert('密码未填写')</script>");
                 conn.Close();
                 return;
             }
-            if (txtPsw.Text.ToString() != txtPsw1.Text.ToString()) {
+            if (txtPsw.Text != txtPsw1.Text) {
                 Response.Write("<script>alert('二次密码输入不正确')</script>");
                 conn.Close();
                 return;
             }
 
             // 增加变量
-            string tt1,tt8,tt9,tt10;
-            tt1 = TextBox1.Text.Trim();
-            tt8 = TextBox8.Text.Trim();
-            tt9 = TextBox9.Text.Trim();
-            tt10 = TextBox10.Text.Trim();
+            string country,phone,address,email;
+            country = TextBox1.Text.Trim();
+            phone = TextBox8.Text.Trim();
+            address = TextBox9.Text.Trim();
+            email = TextBox10.Text.Trim();
 
 
 
@@ -75,16 +75,16 @@ namespace person {
             mycomd1.Parameters.AddWithValue("@Note", nodes);
             mycomd1.Parameters.AddWithValue("@Kind", kind ?? "");
             mycomd1.Parameters.AddWithValue("@Contact", zh);
-            mycomd1.Parameters.AddWithValue("@Country", tt1);
-            mycomd1.Parameters.AddWithValue("@Phone", tt8);
-            mycomd1.Parameters.AddWithValue("@Address", tt9);
-            mycomd1.Parameters.AddWithValue("@Email", tt10);
+            mycomd1.Parameters.AddWithValue("@Country", country);
+            mycomd1.Parameters.AddWithValue("@Phone", phone);
+            mycomd1.Parameters.AddWithValue("@Address", address);
+            mycomd1.Parameters.AddWithValue("@Email", email);
             mycomd1.ExecuteNonQuery();
             conn.Close();
 
 
 
-            Session["User"] = txtUserName.Text.ToString();
+            Session["User"] = txtUserName.Text;
             if (Session["admin"] != null) {
                 Response.Write("<script>alert('添加成功');window.mainFrame.location.reload('Reg.aspx?kind=1');</script>");
                 return;

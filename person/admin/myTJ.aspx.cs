@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 namespace person
 {
 	/// <summary>
-	/// myFav 的摘要说明。
+	/// myTJ 的摘要说明。
 	/// </summary>
 	public partial class myTJ : System.Web.UI.Page
 	{
